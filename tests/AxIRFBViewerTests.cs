@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AxTaldeBex;
 using TaldeBex;
@@ -40,10 +41,11 @@ namespace AxTaldeBex.Tests
 
 			foreach (string name in Options)
 			{
-				typeof(AxIRFBViewer).GetProperty(name).SetValue(viewer, true);
+				PropertyInfo option = typeof(AxIRFBViewer).GetProperty(name);
+				option.SetValue(viewer, true);
 				Assert.Equal(new[] { name }, Options.Where(atControl));
-				Assert.True((bool)typeof(AxIRFBViewer).GetProperty(name).GetValue(viewer));
-				typeof(AxIRFBViewer).GetProperty(name).SetValue(viewer, false);
+				Assert.True((bool)option.GetValue(viewer));
+				option.SetValue(viewer, false);
 			}
 
 			viewer.ColorLevel = teColorLevel.Low;

@@ -617,10 +617,9 @@ public class AxIRFBViewer : AxHost
 		{
 			throw new AxHost.InvalidActiveXStateException("StartSession", AxHost.ActiveXInvokeKind.MethodInvoke);
 		}
-		// The control's return value is passed back unchanged. Callers must read its meaning from
+		// The control's error flag is passed back unchanged. Callers must read its meaning from
 		// the control's contract.
-		bool p_Error = ocx.StartSession();
-		return p_Error;
+		return ocx.StartSession();
 	}
 
 	public virtual void TerminateSession()
@@ -724,17 +723,15 @@ public class AxIRFBViewerEventMulticaster : _IIRFBViewerEvents
 
 	public virtual void OnTerminateSession()
 	{
-		System.EventArgs e = new System.EventArgs();
 		// The wrapper, not the multicaster, is passed as the sender, so handlers see the control
 		// they subscribed to. A new, empty EventArgs is created for each event.
-		parent.RaiseOnOnTerminateSession(parent,e);
+		parent.RaiseOnOnTerminateSession(parent, new System.EventArgs());
 	}
 
 	public virtual void OnStartSession()
 	{
-		System.EventArgs e = new System.EventArgs();
 		// The sender and arguments follow the same rule as OnTerminateSession.
-		parent.RaiseOnOnStartSession(parent,e);
+		parent.RaiseOnOnStartSession(parent, new System.EventArgs());
 	}
 }
 }
